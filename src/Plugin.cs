@@ -72,13 +72,6 @@ namespace DinoMod
             Addancientgeck();
             Addlongbronto();
             Addskeleraptor();
-            // Allies, TestVial and longBrontoAbility run a second time here, so each creates a
-            // second NewAbility and overwrites its static ability field. Cards registered above
-            // keep the value captured on the first call, while the behaviour's Ability property
-            // then returns the second one.
-            Allies();
-            TestVial();
-            longBrontoAbility();
         }
 
         private void Addakain()
