@@ -1006,10 +1006,10 @@ namespace DinoMod
             {
                 if (base.Card.slot.opposingSlot.Card != null && base.Card.slot.opposingSlot.Card.Attack > 0)
                 {
-                    // The adjustment uses the opposing card's base Info.Attack, not its current
-                    // Attack. For example, a base attack of 4 gives an adjustment of -3, leaving
-                    // an attack of 1 before other modifiers.
-                    int attack = Card.Slot.opposingSlot.Card.Info.Attack;
+                    // The adjustment brings the opposing card's current Attack, less the "zeroout"
+                    // mod that it replaces, to 1. For example, an attack of 4 gives an adjustment of -3.
+                    CardModificationInfo zeroout = Card.Slot.opposingSlot.Card.TemporaryMods.Find((CardModificationInfo x) => x.singletonId == "zeroout");
+                    int attack = Card.Slot.opposingSlot.Card.Attack - (zeroout == null ? 0 : zeroout.attackAdjustment);
                     int negative = -attack;
                     int plus = negative + 1;
                     int health = Card.Slot.opposingSlot.Card.Info.Health;
@@ -1302,10 +1302,9 @@ namespace DinoMod
                     int attack = base.Card.Attack;
                     int health = base.Card.Health;
 
-                    // The new adjustment is the damage taken so far plus one. With base health 6
-                    // and current health 4 it is -3, so when it is added on top of the damage
-                    // already dealt, the drop is larger than a plain 1 per turn.
-                    int negative = base.Card.Info.baseHealth - base.Card.Health;
+                    // The new adjustment replaces the last one: the health crumbled so far plus
+                    // one. Damage taken is left out, as it is already off the card's health.
+                    int negative = base.Card.Info.Health - base.Card.Health - base.Card.Status.damageTaken;
 
                     negative++;
 

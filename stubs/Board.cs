@@ -122,6 +122,11 @@ namespace DiskCardGame
         }
     }
 
+    public class PlayableCardStatus
+    {
+        public int damageTaken;
+    }
+
     public class CardAnimationController
     {
         public void LightNegationEffect()
@@ -160,7 +165,10 @@ namespace DiskCardGame
 
         public int Attack => Info.Attack + TemporaryMods.Sum(m => m.attackAdjustment);
 
-        public int Health => Info.Health + TemporaryMods.Sum(m => m.healthAdjustment);
+        public int Health => Info.Health + TemporaryMods.Sum(m => m.healthAdjustment) - Status.damageTaken;
+
+        // The damage taken in combat, which whoever drives the game deals.
+        public PlayableCardStatus Status { get; } = new PlayableCardStatus();
 
         // Each sigil acts through the behaviour class that the card API registered for it.
         private void SetInfo(CardInfo info)

@@ -86,6 +86,17 @@ public class TurnTests
         Assert.True(fossil.Dead);
         Assert.Null(board.PlayerSlots[0].Card);
         Assert.Equal(6, ResourcesManager.Instance.PlayerBones);
+
+        // Health that a campfire added and damage taken in combat aren't counted as crumbled.
+        CardInfo info = CardLoader.GetCardByName("fossil");
+        info.Mods.Add(new CardModificationInfo { healthAdjustment = 1 });
+        Game.Run(board.CreateCardInSlot(info, board.PlayerSlots[0], 0.1f, true));
+        PlayableCard hit = board.PlayerSlots[0].Card;
+        hit.Status.damageTaken = 2;
+        TurnEnd(true);
+        Assert.Equal(4, hit.Health);
+        TurnEnd(true);
+        Assert.Equal(3, hit.Health);
     }
 
     [Fact]
