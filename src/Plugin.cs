@@ -7,10 +7,7 @@ using UnityEngine;
 using BepInEx;
 using HarmonyLib;
 using DiskCardGame;
-using System.ComponentModel.Design;
-using UnityEngine.Assertions.Must;
 using System.Collections;
-using System.Reflection.Emit;
 
 namespace DinoMod
 {

@@ -88,11 +88,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityEngine.Assertions.Must
-{
-    // Plugin.cs imports this namespace and calls nothing in it; a type makes the namespace exist.
-    public static class MustExtensions
-    {
-    }
-}
