@@ -1007,15 +1007,12 @@ namespace DinoMod
                     // mod that it replaces, to 1. For example, an attack of 4 gives an adjustment of -3.
                     CardModificationInfo zeroout = Card.Slot.opposingSlot.Card.TemporaryMods.Find((CardModificationInfo x) => x.singletonId == "zeroout");
                     int attack = Card.Slot.opposingSlot.Card.Attack - (zeroout == null ? 0 : zeroout.attackAdjustment);
-                    int negative = -attack;
-                    int plus = negative + 1;
-                    int health = Card.Slot.opposingSlot.Card.Info.Health;
                     CardModificationInfo cardModificationInfo = new CardModificationInfo();
                     cardModificationInfo.nonCopyable = true;
                     // The singletonId values "zeroout" and "debuff" tag these mods. The second mod
                     // is empty, with both adjustments at 0.
                     cardModificationInfo.singletonId = "zeroout";
-                    cardModificationInfo.attackAdjustment = plus;
+                    cardModificationInfo.attackAdjustment = 1 - attack;
                     cardModificationInfo.healthAdjustment = 0;
                     base.Card.slot.opposingSlot.Card.AddTemporaryMod(cardModificationInfo);
                     mod = new CardModificationInfo();
@@ -1153,10 +1150,9 @@ namespace DinoMod
                     yield return base.PreSuccessfulTriggerSequence();
                     // The callback strips temporary mods that grant Evolve once the transform is
                     // done.
-                    yield return base.Card.TransformIntoCard(evolution, new Action(RemoveTemporaryModsWithEvolve));
+                    yield return base.Card.TransformIntoCard(evolution, RemoveTemporaryModsWithEvolve);
                     yield return new WaitForSeconds(PostTransformWait);
                     yield return base.LearnAbility(0.5f);
-                    evolution = null;
                 }
                 yield break;
             }
@@ -1295,9 +1291,6 @@ namespace DinoMod
                 Singleton<ViewManager>.Instance.Controller.LockState = ViewLockState.Unlocked;
                 if (base.Card.Health > 0)
                 {
-
-                    int attack = base.Card.Attack;
-                    int health = base.Card.Health;
 
                     // The new adjustment replaces the last one: the health crumbled so far plus
                     // one. Damage taken is left out, as it is already off the card's health.
