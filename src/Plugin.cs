@@ -770,113 +770,113 @@ namespace DinoMod
         /// </summary>
         private APIPlugin.NewAbility Allies()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 5;
-            barkAbility.rulebookName = "Call Allies";
-            barkAbility.rulebookDescription = "When a card bearing this sigil is played, it will summon allies adjacent of where the card is placed.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 5;
+            abilityInfo.rulebookName = "Call Allies";
+            abilityInfo.rulebookDescription = "When a card bearing this sigil is played, it will summon allies adjacent of where the card is placed.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/allies.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/allies.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(CallAllies), tex, null);
+            tex.LoadImage(raw);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(CallAllies), tex, null);
             CallAllies.ability = newab.ability;
             return newab;
         }
 
         private APIPlugin.NewAbility TestVial()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 5;
-            barkAbility.rulebookName = "Experimental Vial";
-            barkAbility.rulebookDescription = "When a card bearing this sigil dies, it will transform into a monster.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 5;
+            abilityInfo.rulebookName = "Experimental Vial";
+            abilityInfo.rulebookDescription = "When a card bearing this sigil dies, it will transform into a monster.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/testvial.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/testvial.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(Experimental), tex, null);
+            tex.LoadImage(raw);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(Experimental), tex, null);
             Experimental.ability = newab.ability;
             return newab;
         }
         
         private APIPlugin.NewAbility HugeDebuff()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 5;
-            barkAbility.rulebookName = "Roar of Terror";
-            barkAbility.rulebookDescription = "The creature opposing the bearer of this sigil will have its damage set to 1.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 5;
+            abilityInfo.rulebookName = "Roar of Terror";
+            abilityInfo.rulebookDescription = "The creature opposing the bearer of this sigil will have its damage set to 1.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/terrorroar.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/terrorroar.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(majorDebuff), tex, null);
+            tex.LoadImage(raw);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(majorDebuff), tex, null);
             majorDebuff.ability = newab.ability;
             return newab;
         }
 
         private APIPlugin.NewAbility AsteroidFix()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 5;
-            barkAbility.rulebookName = "Crashing Down";
-            barkAbility.rulebookDescription = "When a card bearing this sigil attacks an enemy, it will instantly kill it. It will also crash down into the earth after 1 turn.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 5;
+            abilityInfo.rulebookName = "Crashing Down";
+            abilityInfo.rulebookDescription = "When a card bearing this sigil attacks an enemy, it will instantly kill it. It will also crash down into the earth after 1 turn.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/crashdown.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/crashdown.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(CrashingDown), tex, null);
+            tex.LoadImage(raw);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(CrashingDown), tex, null);
             CrashingDown.ability = newab.ability;
             return newab;
         }
 
         private APIPlugin.NewAbility dinoegg()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 2;
-            barkAbility.rulebookName = "Unknown Hatchling";
-            barkAbility.rulebookDescription = "At the end of the turn, a card bearing this sigil has a chance to hatch into a random Dinosaur.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 2;
+            abilityInfo.rulebookName = "Unknown Hatchling";
+            abilityInfo.rulebookDescription = "At the end of the turn, a card bearing this sigil has a chance to hatch into a random Dinosaur.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/unknown_evolution.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/unknown_evolution.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(RandomDino), tex, null);
+            tex.LoadImage(raw);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(RandomDino), tex, null);
             RandomDino.ability = newab.ability;
             return newab;
         }
 
         private APIPlugin.NewAbility fossilAbility()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 2;
-            barkAbility.rulebookName = "Crumbling";
-            barkAbility.rulebookDescription = "At the end of the turn, a card bearing this sigil will create 1 bone, but will lose 1 health.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 2;
+            abilityInfo.rulebookName = "Crumbling";
+            abilityInfo.rulebookDescription = "At the end of the turn, a card bearing this sigil will create 1 bone, but will lose 1 health.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/crumbling.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/crumbling.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(Crumbling), tex, null);
+            tex.LoadImage(raw);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(Crumbling), tex, null);
             Crumbling.ability = newab.ability;
             return newab;
         }
 
         private APIPlugin.NewAbility longBrontoAbility()
         {
-            AbilityInfo barkAbility = ScriptableObject.CreateInstance<AbilityInfo>();
-            barkAbility.powerLevel = 5;
-            barkAbility.rulebookName = "Stretching";
-            barkAbility.rulebookDescription = "At the end of the turn, a card bearing this sigil will move, and stretch it's neck.";
-            barkAbility.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
+            AbilityInfo abilityInfo = ScriptableObject.CreateInstance<AbilityInfo>();
+            abilityInfo.powerLevel = 5;
+            abilityInfo.rulebookName = "Stretching";
+            abilityInfo.rulebookDescription = "At the end of the turn, a card bearing this sigil will move, and stretch it's neck.";
+            abilityInfo.metaCategories = new List<AbilityMetaCategory> { AbilityMetaCategory.Part1Rulebook, AbilityMetaCategory.Part1Modular };
 
-            var texture = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/stretching.png"));
+            var raw = System.IO.File.ReadAllBytes(Path.Combine(Info.Location.Replace("DinoMod.dll", ""), "Artwork/stretching.png"));
             Texture2D tex = new Texture2D(2, 2);
-            tex.LoadImage(texture);
+            tex.LoadImage(raw);
 
-            NewAbility newab = new APIPlugin.NewAbility(barkAbility, typeof(Stretch), tex, null);
+            NewAbility newab = new APIPlugin.NewAbility(abilityInfo, typeof(Stretch), tex, null);
             Stretch.ability = newab.ability;
             return newab;
         }
@@ -1122,15 +1122,15 @@ namespace DinoMod
 
                 // With no evolveParams, one turn is assumed. The asteroid's EvolveIdentifier sets
                 // this to 1, so it transforms at its first upkeep.
-                int num = (Card.Info.evolveParams != null) ? Card.Info.evolveParams.turnsToEvolve : 1;
+                int turnsToEvolve = (Card.Info.evolveParams != null) ? Card.Info.evolveParams.turnsToEvolve : 1;
                 numTurnsInPlay++;
                 // This picks the countdown icon, clamped to at least 1. For example, with 3 turns
                 // and 1 turn elapsed it shows icon 2.
-                int num2 = Mathf.Max(1, num - numTurnsInPlay);
-                base.Card.RenderInfo.OverrideAbilityIcon(Ability.Evolve, ResourceBank.Get<Texture>("Art/Cards/AbilityIcons/ability_evolve_" + num2));
+                int turnsLeft = Mathf.Max(1, turnsToEvolve - numTurnsInPlay);
+                base.Card.RenderInfo.OverrideAbilityIcon(Ability.Evolve, ResourceBank.Get<Texture>("Art/Cards/AbilityIcons/ability_evolve_" + turnsLeft));
                 base.Card.RenderCard();
 
-                if (numTurnsInPlay >= num)
+                if (numTurnsInPlay >= turnsToEvolve)
                 {
                     CardInfo evolution = GetTransformCardInfo();
                     if (EvolveInheritsInfoMods)
@@ -1139,12 +1139,12 @@ namespace DinoMod
                         // copies so the result does not inherit evolving.
                         foreach (CardModificationInfo cardModificationInfo in base.Card.Info.Mods.FindAll((CardModificationInfo x) => !x.nonCopyable))
                         {
-                            CardModificationInfo cardModificationInfo2 = (CardModificationInfo)cardModificationInfo.Clone();
-                            if (cardModificationInfo2.HasAbility(Ability.Evolve))
+                            CardModificationInfo copy = (CardModificationInfo)cardModificationInfo.Clone();
+                            if (copy.HasAbility(Ability.Evolve))
                             {
-                                cardModificationInfo2.abilities.Remove(Ability.Evolve);
+                                copy.abilities.Remove(Ability.Evolve);
                             }
-                            evolution.Mods.Add(cardModificationInfo2);
+                            evolution.Mods.Add(copy);
                         }
                     }
                     yield return base.PreSuccessfulTriggerSequence();
